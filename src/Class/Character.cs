@@ -1,0 +1,92 @@
+using System.Collections.Generic;
+
+namespace KFMOverhaul.Class
+{
+    public class Character
+    {
+        public string Name { get; protected set; }
+        public int Strength { get; protected set; }
+
+        public int Weight { get; protected set; }
+
+        public int Speed { get; protected set; }
+
+        /// <summary>
+        /// Derived from Weight, so weight 30 gives 150. The value never changes during a fight.
+        /// </summary>
+        public double Health
+        {
+            get
+            {
+                return Weight * 5;
+            }
+            set
+            {
+                Health = value;
+            }
+        }
+
+        /// <summary>
+        /// Each read builds a new six-move list. Subclasses take one copy and add moves to it
+        /// without affecting other characters.
+        /// </summary>
+        public virtual List<string> Move
+        {
+            get
+            {
+                List<string> List = new List<string>() { "P", "U", "M", "S", "J", "D" };
+                return List;
+            }
+        }
+        
+        public Character(string name, int strength, int weight, int speed)
+        {
+            this.Name = name;
+            this.Strength = strength;
+            this.Weight = weight;
+            this.Speed = speed;
+        }
+
+        public double Straight()
+        {
+            System.Random random = new System.Random();
+            // The result lies in [0, Strength*2). Strength 30 gives under 60.
+            double straight = Strength * 2 * random.NextDouble();
+            return straight;
+        }
+        public double Jab()
+        {
+            System.Random random = new System.Random();
+            // Strength 30 and Speed 50 give up to (30 + 25) * 2 = 110.
+            double jab = (Strength + Speed * 0.5) * 2 * random.NextDouble();
+            return jab;
+        }
+        public double Swing()
+        {
+            System.Random random = new System.Random();
+            double swing = (Strength * 0.5 + Speed) * 2 * random.NextDouble();
+            return swing;
+        }
+        public double Dodge()
+        {
+            System.Random random = new System.Random();
+            // Speed 40 gives a dodge value in [20, 100). The +20 means choosing D never gives a
+            // dodge value below 20.
+            double dodge = Speed * 2 * random.NextDouble() + 20;
+            return dodge;
+        }
+        public double Upper()
+        {
+            System.Random random = new System.Random();
+            double upper = (Strength + Weight * 0.5) * 2 * random.NextDouble();
+            return upper;
+        }
+        public double Smash()
+        {
+            System.Random random = new System.Random();
+            double smash = (Strength * 0.5 + Weight) * 2 * random.NextDouble();
+            return smash;
+        }
+
+    }
+}
