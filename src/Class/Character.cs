@@ -11,18 +11,21 @@ namespace KFMOverhaul.Class
 
         public int Speed { get; protected set; }
 
+        private double? health;
+
         /// <summary>
-        /// Derived from Weight, so weight 30 gives 150. The value never changes during a fight.
+        /// Derived from Weight until it is set, so weight 30 gives 150. The program never sets it,
+        /// so the value never changes during a fight.
         /// </summary>
         public double Health
         {
             get
             {
-                return Weight * 5;
+                return health ?? Weight * 5;
             }
             set
             {
-                Health = value;
+                health = value;
             }
         }
 
