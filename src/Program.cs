@@ -74,7 +74,7 @@ namespace KFMOverhaul
                 do
                 {
                     Console.WriteLine("Your Weight: ");
-                    input = (Console.ReadLine());
+                    input = Console.ReadLine();
                 } while (!int.TryParse(input, out weight) || int.Parse(input) < 0);
                 do
                 {
@@ -114,42 +114,41 @@ namespace KFMOverhaul
             // Character.Health as the full value.
             double PlayerHealth = player.Health;
             // turn on and off a loop for the battle
-            bool battle = false;
+            bool battleOver = false;
             // a loop for user battle
-            while (!battle)
+            while (!battleOver)
             {
                 // Any key other than P, U, M, S, J or D is still a move: DamageDodge prints a
                 // wrong-move message and uses Strength as the damage.
                 Console.WriteLine("What is your move?");
                 // get player input as their move, ToUpper is to make funciton for input 
                 // case insesitive
-                string PlayerInput = (Console.ReadLine()).ToUpper();
+                string PlayerInput = Console.ReadLine().ToUpper();
                 // get player damage
                 DamageDodge PlayerDD = new DamageDodge(true, player, PlayerInput);
                 double PlayerDamage = PlayerDD.Damage();
                 double PlayerDodge = PlayerDD.Dodge();
 
                 // get opponent damage
-                DamageDodge ORandom = new DamageDodge(false, opponent, "");
-                double ODamage = ORandom.Damage();
+                DamageDodge OpponentDD = new DamageDodge(false, opponent, "");
+                double ODamage = OpponentDD.Damage();
                 // Both moves are rolled before any hit is resolved, so a dodge chosen this round
                 // counts against the attack in the same round.
-                double ODodge = ORandom.Dodge();
+                double ODodge = OpponentDD.Dodge();
                 // both player and opponent get judgded to
                 // decide who gets hit
-                // device tells whether the attacker hit the defender
-                bool PlayerDevice = DodgeJudge.Judge(player, opponent, ODodge);
+                bool PlayerHit = DodgeJudge.Judge(player, opponent, ODodge);
                 // Each attacker is judged against the other side's dodge value. Both can hit in
                 // the same round.
-                bool ODevice = DodgeJudge.Judge(opponent, player, PlayerDodge);
+                bool OHit = DodgeJudge.Judge(opponent, player, PlayerDodge);
                 // if player hits, opponent loses health
-                if (PlayerDevice)
+                if (PlayerHit)
                 {
                     // Health can fall below zero. Any value of zero or less ends the fight.
                     OpponentHealth -= PlayerDamage;
                 }
 
-                if (ODevice)
+                if (OHit)
                 {
                     PlayerHealth -= ODamage;
                 }
@@ -161,13 +160,13 @@ namespace KFMOverhaul
                 if (PlayerHealth<=0)
                 {
                     // Both checks run in the same round, so both fighters can fall together.
-                    battle = true;
+                    battleOver = true;
                 }
 
                 // if player wins
                 if (OpponentHealth <= 0)
                 {
-                    battle = true;
+                    battleOver = true;
                 } 
             }
 
