@@ -8,26 +8,26 @@ namespace KFMOverhaul.Class
         /// </summary>
         public static string Ass(double health, Character who)
         {
-            double s = health / who.Health;
-            string r;
+            double share = health / who.Health;
+            string description;
             // Each band is strict: exactly 0.75 falls into the next band down.
-            if (s > 0.75)
+            if (share > 0.75)
             {
-                r = who.Name + " barely feel anything";
+                description = who.Name + " barely feel anything";
             }
-            else if (s > 0.45)
+            else if (share > 0.45)
             {
-                r = who.Name + " nose is wet";
+                description = who.Name + " nose is wet";
             }
-            else if (s > 0.05)
+            else if (share > 0.05)
             {
-                r = who.Name + " disoriented";
+                description = who.Name + " disoriented";
             }
             else
             {
-                r = who.Name + " is fainting";
+                description = who.Name + " is fainting";
             }
-            return r;
+            return description;
         }
     }
 }
