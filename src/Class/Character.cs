@@ -37,8 +37,7 @@ namespace KFMOverhaul.Class
         {
             get
             {
-                List<string> List = new List<string>() { "P", "U", "M", "S", "J", "D" };
-                return List;
+                return new List<string>() { "P", "U", "M", "S", "J", "D" };
             }
         }
         
@@ -54,41 +53,35 @@ namespace KFMOverhaul.Class
         {
             System.Random random = new System.Random();
             // The result lies in [0, Strength*2). Strength 30 gives under 60.
-            double straight = Strength * 2 * random.NextDouble();
-            return straight;
+            return Strength * 2 * random.NextDouble();
         }
         public double Jab()
         {
             System.Random random = new System.Random();
             // Strength 30 and Speed 50 give up to (30 + 25) * 2 = 110.
-            double jab = (Strength + Speed * 0.5) * 2 * random.NextDouble();
-            return jab;
+            return (Strength + Speed * 0.5) * 2 * random.NextDouble();
         }
         public double Swing()
         {
             System.Random random = new System.Random();
-            double swing = (Strength * 0.5 + Speed) * 2 * random.NextDouble();
-            return swing;
+            return (Strength * 0.5 + Speed) * 2 * random.NextDouble();
         }
         public double Dodge()
         {
             System.Random random = new System.Random();
             // Speed 40 gives a dodge value in [20, 100). The +20 means choosing D never gives a
             // dodge value below 20.
-            double dodge = Speed * 2 * random.NextDouble() + 20;
-            return dodge;
+            return Speed * 2 * random.NextDouble() + 20;
         }
         public double Upper()
         {
             System.Random random = new System.Random();
-            double upper = (Strength + Weight * 0.5) * 2 * random.NextDouble();
-            return upper;
+            return (Strength + Weight * 0.5) * 2 * random.NextDouble();
         }
         public double Smash()
         {
             System.Random random = new System.Random();
-            double smash = (Strength * 0.5 + Weight) * 2 * random.NextDouble();
-            return smash;
+            return (Strength * 0.5 + Weight) * 2 * random.NextDouble();
         }
 
     }

@@ -27,8 +27,7 @@ namespace KFMOverhaul.Class
         }
         public Character Generater()
         {
-            Character opponent = nameList[Index];
-            return opponent; 
+            return nameList[Index];
         }
     }
 }
