@@ -109,8 +109,8 @@ namespace KFMOverhaul
 
             // calculate health for both
             double OpponentHealth = opponent.Health;
-            // Health is copied into locals because Character.Health is always worked out from
-            // Weight and cannot track damage. HealthAssess later compares these locals against
+            // Health is copied into locals and Character.Health is never set, so it keeps the
+            // full value (Weight * 5). HealthAssess later compares these locals against
             // Character.Health as the full value.
             double PlayerHealth = player.Health;
             // turn on and off a loop for the battle
